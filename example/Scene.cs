@@ -61,11 +61,10 @@ public static class Scene
     public static string Show()
     {
         var cat = GameObject.Find("Cat").GetComponent<Animation>();
-        var audio = GameObject.Find("Rec").GetComponent<AudioSource>();
-        var status = GameObject.Find("Rec").GetComponent<ButtonsTalk>().status;
+        var talk = GameObject.Find("Rec").GetComponent<ButtonsTalk>();
         var pivot = GameObject.Find("Right").GetComponent<RotatControl>().CameraPivot;
         var ui = GameObject.Find("UI").GetComponent<UIControl>();
-        return $"{Time.realtimeSinceStartup:0.00}s cat {cat.playing} x{cat[cat.playing].speed} audio {(audio.isPlaying ? audio.clip.name : "none")}"
-            + $" status {status.sprite.name} turn {pivot.eulerAngles.y:0.0} {(ui.PlayArea.activeSelf ? "play" : "store")}";
+        return $"{Time.realtimeSinceStartup:0.00}s cat {cat.playing} x{cat[cat.playing].speed} audio {(talk.Music.isPlaying ? talk.Music.clip.name : "none")}"
+            + $" status {talk.status.sprite.name} turn {pivot.eulerAngles.y:0.0} {(ui.PlayArea.activeSelf ? "play" : "store")}";
     }
 }
