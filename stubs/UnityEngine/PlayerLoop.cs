@@ -32,7 +32,7 @@ namespace UnityEngine
         {
             Time.deltaTime = Step;
             Time.realtimeSinceStartup = ++frame * Step;
-            var live = GameObject.all.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList();
+            var live = GameObject.all.Where(o => o.activeSelf).SelectMany(Enabled).ToList();
             foreach (var b in live.Where(started.Add))
                 if (Send(b, "Start") is IEnumerator routine) Resume(routine);
             foreach (var b in live) Send(b, "Update");
@@ -45,9 +45,10 @@ namespace UnityEngine
 
         public static void Touch(GameObject target, bool pressed)
         {
-            foreach (var b in target.components.OfType<MonoBehaviour>().Where(b => b.enabled))
-                Send(b, pressed ? "OnMouseDown" : "OnMouseUp");
+            foreach (var b in Enabled(target)) Send(b, pressed ? "OnMouseDown" : "OnMouseUp");
         }
+
+        static IEnumerable<MonoBehaviour> Enabled(GameObject o) => o.components.OfType<MonoBehaviour>().Where(b => b.enabled);
 
         static void Resume(IEnumerator routine)
         {
