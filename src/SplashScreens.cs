@@ -51,8 +51,8 @@ public class SplashScreens : MonoBehaviour {
     {
         if(fade == true)
         {
-            Color black = new Color(1,1,1,0);
-            splashs[current].color =   Color.Lerp(splashs[current].color, black, Time.deltaTime * 5f);
+            Color transparent = new Color(1,1,1,0);
+            splashs[current].color =   Color.Lerp(splashs[current].color, transparent, Time.deltaTime * 5f);
         }
         
 	}
