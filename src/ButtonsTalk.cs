@@ -35,7 +35,6 @@ public class ButtonsTalk : MonoBehaviour {
     {
        if(isAct==true) {
            len = 0;
-        Clip = new AudioClip();
         Music.Stop();
         Music.volume = 0;
         Music.loop = true;
