@@ -11,7 +11,7 @@ public class ButtonsTalk : MonoBehaviour {
         public AudioMixer Mixer;
         public AnimationControl ac;
         public Sprite[] sts;
-        public UnityEngine.UI.Image status;
+        public Image status;
 
     void Start()
     {

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 public class SplashScreens : MonoBehaviour {
         public AudioClip hiSound;
-    public UnityEngine.UI.Image[] splashs;
+    public Image[] splashs;
 
     bool fade;
 
